@@ -39,10 +39,10 @@ namespace ParticleCO
 			//konvertiert val, wenn es z.B. ein Array ist.
 			if (val is int)
 				return (int) val;				
-			if (val is int[])
-				return ((int[]) val)[0];				
-			if (val is short[])
-				return ((short[]) val)[0];			
+			if (val is uint[])
+				return (int) ((uint[]) val)[0];				
+			if (val is ushort[])
+				return ((ushort[]) val)[0];			
 
 			throw new Exception("Unhandled value type.");
 		}
