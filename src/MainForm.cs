@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace ParticleCO
@@ -11,6 +12,11 @@ namespace ParticleCO
         public MainForm(string[] args)
         {
             InitializeComponent();
+            collection.ModifiedChanged += new ParticleImageCollection.ModifiedEventHandler(collection_ModifiedChanged);
+            foreach (ParticleColor color in Enum.GetValues(typeof(ParticleColor)))
+                colorComboBox.Items.Add(color);
+            colorComboBox.SelectedIndex = 0;
+            ShowImage();
         }
 
         /// <summary>
@@ -53,11 +59,26 @@ namespace ParticleCO
         }
 
         /// <summary>
-        /// Shows the selected slice with its particles
+        /// Shows the selected slice with its particles, and the particle counts
         /// </summary>
         void ShowImage()
         {
             pictureBox.Image = collection.Count > 0 ? collection.Image : null;
+            countsLabel.Text = String.Format("Red: {0}\nGreen: {1}\nBlue: {2}\nYellow: {3}\nCyan: {4}\nMagenta: {5}\nWhite: {6}\nTotal: {7}",
+                collection.RedCount, collection.GreenCount, collection.BlueCount, collection.YellowCount,
+                collection.CyanCount, collection.MagentaCount, collection.WhiteCount, collection.ParticleCount);
+        }
+
+        /// <summary>
+        /// Shows the report of an analysis and puts its result in place of the particles
+        /// </summary>
+        void ApplyAnalysis(List<Particle> result, Func<List<Particle>, List<Particle>, string> report)
+        {
+            string text = report(collection.Particles, result);
+            collection.Particles = result;
+            collection.Modified = true;
+            ShowImage();
+            MessageBox.Show(this, text, "ParticleCO");
         }
 
         void ShowError(Exception ex)
@@ -78,7 +99,49 @@ namespace ParticleCO
             collection.Red = redCheckBox.Checked;
             collection.Green = greenCheckBox.Checked;
             collection.Blue = blueCheckBox.Checked;
+            collection.ShowRed = showRedCheckBox.Checked;
+            collection.ShowGreen = showGreenCheckBox.Checked;
+            collection.ShowBlue = showBlueCheckBox.Checked;
+            collection.ShowYellow = showYellowCheckBox.Checked;
+            collection.ShowCyan = showCyanCheckBox.Checked;
+            collection.ShowMagenta = showMagentaCheckBox.Checked;
+            collection.ShowWhite = showWhiteCheckBox.Checked;
+            collection.DrawLabels = labelsCheckBox.Checked;
+            collection.Thickness = (int) thicknessUpDown.Value;
             ShowImage();
+        }
+
+        private void collection_ModifiedChanged()
+        {
+            Text = "ParticleCO" + (collection.Modified ? "*" : String.Empty);
+        }
+
+        private void pictureBox_MouseClick(object sender, MouseEventArgs e)
+        {
+            ParticleColor color = (ParticleColor) colorComboBox.SelectedItem;
+            if (e.Button == MouseButtons.Left)
+                collection.AddParticle(e.X, e.Y, color);
+            else if (e.Button == MouseButtons.Right)
+                collection.MoveParticle(particleNumber.Value, e.X, e.Y, color);
+            ShowImage();
+        }
+
+        private void removeButton_Click(object sender, EventArgs e)
+        {
+            collection.RemoveParticle((int) particleNumber.Value);
+            ShowImage();
+        }
+
+        private void overlapAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OverlapAnalyser analyser = new OverlapAnalyser(collection.Particles, (int) sliceDistance.Value, (int) planeDistance.Value);
+            ApplyAnalysis(analyser.Analyse(), analyser.Report);
+        }
+
+        private void simpleOverlapAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SimpleOverlapAnalyser analyser = new SimpleOverlapAnalyser(collection.Particles, (int) sliceDistance.Value, (int) planeDistance.Value);
+            ApplyAnalysis(analyser.Analyse(), analyser.Report);
         }
 
         private void openImagesToolStripMenuItem_Click(object sender, EventArgs e)
