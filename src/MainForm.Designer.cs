@@ -31,6 +31,10 @@ namespace ParticleCO
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openImagesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openParticlesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -70,6 +74,9 @@ namespace ParticleCO
             this.imagePanel = new System.Windows.Forms.Panel();
             this.pictureBox = new System.Windows.Forms.PictureBox();
             this.openImagesDialog = new System.Windows.Forms.OpenFileDialog();
+            this.openParticlesDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveParticlesDialog = new System.Windows.Forms.SaveFileDialog();
+            this.exportDialog = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.controlPanel.SuspendLayout();
@@ -100,6 +107,10 @@ namespace ParticleCO
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openImagesToolStripMenuItem,
+            this.openParticlesToolStripMenuItem,
+            this.saveToolStripMenuItem,
+            this.saveAsToolStripMenuItem,
+            this.exportToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
@@ -109,6 +120,30 @@ namespace ParticleCO
             this.openImagesToolStripMenuItem.Name = "openImagesToolStripMenuItem";
             this.openImagesToolStripMenuItem.Text = "&Open images...";
             this.openImagesToolStripMenuItem.Click += new System.EventHandler(this.openImagesToolStripMenuItem_Click);
+            // 
+            // openParticlesToolStripMenuItem
+            // 
+            this.openParticlesToolStripMenuItem.Name = "openParticlesToolStripMenuItem";
+            this.openParticlesToolStripMenuItem.Text = "Open &particles...";
+            this.openParticlesToolStripMenuItem.Click += new System.EventHandler(this.openParticlesToolStripMenuItem_Click);
+            // 
+            // saveToolStripMenuItem
+            // 
+            this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
+            this.saveToolStripMenuItem.Text = "&Save";
+            this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
+            // 
+            // saveAsToolStripMenuItem
+            // 
+            this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
+            this.saveAsToolStripMenuItem.Text = "Save &as...";
+            this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
+            // 
+            // exportToolStripMenuItem
+            // 
+            this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
+            this.exportToolStripMenuItem.Text = "&Export...";
+            this.exportToolStripMenuItem.Click += new System.EventHandler(this.exportToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -536,6 +571,21 @@ namespace ParticleCO
             this.openImagesDialog.Multiselect = true;
             this.openImagesDialog.Title = "Open images";
             // 
+            // openParticlesDialog
+            // 
+            this.openParticlesDialog.Filter = "Particle files (*.pco)|*.pco";
+            this.openParticlesDialog.Title = "Open particles";
+            // 
+            // saveParticlesDialog
+            // 
+            this.saveParticlesDialog.Filter = "Particle files (*.pco)|*.pco";
+            this.saveParticlesDialog.Title = "Save particles";
+            // 
+            // exportDialog
+            // 
+            this.exportDialog.Filter = "Text files (*.txt)|*.txt";
+            this.exportDialog.Title = "Export particles";
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -548,6 +598,7 @@ namespace ParticleCO
             this.MainMenuStrip = this.menuStrip;
             this.Name = "MainForm";
             this.Text = "ParticleCO";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.statusStrip.ResumeLayout(false);
@@ -580,6 +631,10 @@ namespace ParticleCO
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem openImagesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openParticlesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveAsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel statusLabel;
@@ -619,5 +674,8 @@ namespace ParticleCO
         private System.Windows.Forms.Panel imagePanel;
         internal System.Windows.Forms.PictureBox pictureBox;
         private System.Windows.Forms.OpenFileDialog openImagesDialog;
+        private System.Windows.Forms.OpenFileDialog openParticlesDialog;
+        private System.Windows.Forms.SaveFileDialog saveParticlesDialog;
+        private System.Windows.Forms.SaveFileDialog exportDialog;
     }
 }

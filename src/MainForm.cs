@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ParticleCO
@@ -8,6 +9,8 @@ namespace ParticleCO
     {
         // The images and particles shown in this window
         ParticleImageCollection collection = new ParticleImageCollection();
+        // The particle file, null until the particles are saved or opened
+        string fileName = null;
 
         public MainForm(string[] args)
         {
@@ -17,6 +20,12 @@ namespace ParticleCO
                 colorComboBox.Items.Add(color);
             colorComboBox.SelectedIndex = 0;
             ShowImage();
+
+            if (!ShellExtension.IsAssociated(".pco"))
+                ShellExtension.Associate(".pco", "ParticleCO.ParticleFile", "ParticleCO particle file", Application.ExecutablePath, Application.ExecutablePath);
+            // A particle file handed over by the association
+            if (args.Length > 0)
+                OpenParticles(args[0]);
         }
 
         /// <summary>
@@ -37,6 +46,67 @@ namespace ParticleCO
                 ShowError(ex);
             }
             ShowSlices();
+        }
+
+        /// <summary>
+        /// Opens a particle file with the images it names
+        /// </summary>
+        internal void OpenParticles(string file)
+        {
+            fileName = null;
+            try
+            {
+                collection.Load(file);
+                fileName = file;
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+            }
+            ShowSlices();
+            collection_ModifiedChanged();
+        }
+
+        /// <summary>
+        /// Saves the particles to file; false when that failed
+        /// </summary>
+        internal bool Save(string file)
+        {
+            try
+            {
+                collection.Save(file);
+                fileName = file;
+                collection_ModifiedChanged();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+                return false;
+            }
+        }
+
+        bool SaveAs()
+        {
+            return saveParticlesDialog.ShowDialog(this) == DialogResult.OK && Save(saveParticlesDialog.FileName);
+        }
+
+        // Saves to the particle file, or asks for one first; false when cancelled or failed
+        bool SaveParticles()
+        {
+            return fileName == null ? SaveAs() : Save(fileName);
+        }
+
+        internal void ExportParticles(string file)
+        {
+            try
+            {
+                collection.Export(file);
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+            }
         }
 
         /// <summary>
@@ -113,7 +183,7 @@ namespace ParticleCO
 
         private void collection_ModifiedChanged()
         {
-            Text = "ParticleCO" + (collection.Modified ? "*" : String.Empty);
+            Text = "ParticleCO" + (fileName == null ? String.Empty : " - " + Path.GetFileName(fileName)) + (collection.Modified ? "*" : String.Empty);
         }
 
         private void pictureBox_MouseClick(object sender, MouseEventArgs e)
@@ -148,6 +218,43 @@ namespace ParticleCO
         {
             if (openImagesDialog.ShowDialog(this) == DialogResult.OK)
                 OpenImages(openImagesDialog.FileNames);
+        }
+
+        private void openParticlesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (openParticlesDialog.ShowDialog(this) == DialogResult.OK)
+                OpenParticles(openParticlesDialog.FileName);
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveParticles();
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveAs();
+        }
+
+        private void exportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (exportDialog.ShowDialog(this) == DialogResult.OK)
+                ExportParticles(exportDialog.FileName);
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!collection.Modified)
+                return;
+            switch (MessageBox.Show(this, "Save the particles first?", "ParticleCO", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+            {
+                case DialogResult.Yes:
+                    e.Cancel = !SaveParticles();
+                    break;
+                case DialogResult.Cancel:
+                    e.Cancel = true;
+                    break;
+            }
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

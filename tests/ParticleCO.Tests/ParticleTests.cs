@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,12 +25,9 @@ namespace ParticleCO.Tests
             form.Dispose();
         }
 
-        // A click on the picture, as the mouse gives it
         void Click(MouseButtons button, ParticleColor color, int x, int y)
         {
-            form.colorComboBox.SelectedItem = color;
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form.pictureBox, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+            TestFiles.ClickPicture(form, button, color, x, y);
         }
 
         Color Pixel(int x, int y)

@@ -18,6 +18,12 @@ namespace ParticleCO.Tests
 
     static class TestFiles
     {
+        // Mono keeps the file type association in its machine registry: the tests register the test host in one of their own
+        static TestFiles()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "ParticleCO.Tests", "registry"));
+        }
+
         public static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "ParticleCO.Tests", Path.GetRandomFileName());
@@ -137,6 +143,14 @@ namespace ParticleCO.Tests
             };
             timer.Start();
             return () => { timer.Stop(); return text; };
+        }
+
+        // A click on the picture in the chosen colour, as the mouse gives it
+        public static void ClickPicture(MainForm form, MouseButtons button, ParticleColor color, int x, int y)
+        {
+            form.colorComboBox.SelectedItem = color;
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form.pictureBox, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
         // A main window as the program starts it: behind the trial check
