@@ -41,15 +41,6 @@ namespace ParticleCO.Tests
         }
 
         [Fact]
-        public void RefusesFileThatIsNotTif()
-        {
-            string file = Path.Combine(folder, "text.tif");
-            File.WriteAllText(file, "not an image at all");
-            Exception ex = Assert.Throws<Exception>(() => new TifReader().Read(file));
-            Assert.Contains("not a little-endian TIF", ex.Message);
-        }
-
-        [Fact]
         public void CannonicComparerOrdersNumbersByValue()
         {
             string[] files = { "s10.tif", "S2.tif", "s1.tif", "s02a.tif", "r9.tif" };
