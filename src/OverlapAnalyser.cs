@@ -92,6 +92,10 @@ namespace ParticleCO
             {
                 if (particle.Deleted)
                     continue;
+                // A neighbour merged into an earlier particle is not merged again
+                foreach (OverlapParticle neighbour in new OverlapParticle[] { particle.redNeighbor, particle.greenNeighbor, particle.blueNeighbor })
+                    if (neighbour != null && neighbour.Deleted)
+                        particle.ResetNeighbor(neighbour);
                 retList.Add(new Particle(particle.Consolidate(), i++));
                 particle.DeleteNeighbours();
             }

@@ -60,7 +60,8 @@ namespace ParticleCO
             set
             {
                 modified = value;
-                modifiedEvent();
+                if (modifiedEvent != null)
+                    modifiedEvent();
             }
         }
 

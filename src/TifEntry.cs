@@ -77,8 +77,7 @@ namespace ParticleCO
 		{
 			//korrekte Position im Stream wird in Basisklasse eingenommen.
 			base.ReadValue ();
-			char tmp = file.ReadChar();
-			val  = tmp.ToString();
+			val  = System.Text.Encoding.ASCII.GetString(file.ReadBytes((int) Cnt)).TrimEnd('\0');
 		}
 	}
 	internal class TifEntry3 : TifEntry

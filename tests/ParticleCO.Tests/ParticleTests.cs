@@ -114,5 +114,28 @@ namespace ParticleCO.Tests
             Assert.EndsWith("Magenta: 1\nWhite: 1\nTotal: 2", form.countsLabel.Text);
             Assert.Equal("ParticleCO*", form.Text);
         }
+
+        [Fact]
+        public void OverlapAnalysisMergesChainedParticleOnce()
+        {
+            // Red and blue are too far apart to link, green links with both
+            Click(MouseButtons.Left, ParticleColor.Red, 50, 20);
+            Click(MouseButtons.Left, ParticleColor.Green, 58, 20);
+            Click(MouseButtons.Left, ParticleColor.Blue, 66, 20);
+            form.planeDistance.Value = 10;
+            var report = TestFiles.AnswerMessageBox(DialogResult.OK);
+            form.overlapAnalysisToolStripMenuItem.PerformClick();
+
+            Assert.Equal("The analysis eliminated 1 Red particle(s), eliminated 1 Green particle(s), generated 1 Yellow particle(s).", report());
+            Assert.StartsWith("Red: 0\nGreen: 0\nBlue: 1\nYellow: 1\nCyan: 0", form.countsLabel.Text);
+        }
+
+        [Fact]
+        public void CollectionWithoutListenerMarksParticles()
+        {
+            ParticleImageCollection collection = new ParticleImageCollection();
+            collection.AddParticle(5, 5, ParticleColor.Red, 0);
+            Assert.True(collection.Modified);
+        }
     }
 }

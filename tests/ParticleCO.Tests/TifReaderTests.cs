@@ -41,6 +41,20 @@ namespace ParticleCO.Tests
         }
 
         [Fact]
+        public void ReadsWholeAsciiValue()
+        {
+            // Offset of the value, then the value with its closing NUL
+            MemoryStream stream = new MemoryStream();
+            stream.Write(BitConverter.GetBytes(4u), 0, 4);
+            stream.Write(System.Text.Encoding.ASCII.GetBytes("ParticleCO\0"), 0, 11);
+            stream.Position = 0;
+            BinaryReader file = new BinaryReader(stream);
+            TifEntry entry = new TifEntry2(ref file, 11);
+            entry.ReadValue();
+            Assert.Equal("ParticleCO", entry.Val);
+        }
+
+        [Fact]
         public void CannonicComparerOrdersNumbersByValue()
         {
             string[] files = { "s10.tif", "S2.tif", "s1.tif", "s02a.tif", "r9.tif" };
