@@ -194,6 +194,7 @@ namespace ParticleCO
         {
         	Modified = true;
         	int i = Convert.ToInt32(--index);
+        	if (i < 0 || i >= this.ParticleCount) return;
         	
         	if (Particles[i].Color != color)
         	{

@@ -49,6 +49,8 @@ namespace ParticleCO.Tests
         [Fact]
         public void RightClickMovesNumberedParticleToSliceAndColour()
         {
+            Click(MouseButtons.Right, ParticleColor.Red, 10, 10);
+            Assert.EndsWith("Total: 0", form.countsLabel.Text);
             Click(MouseButtons.Left, ParticleColor.Red, 10, 10);
             Click(MouseButtons.Left, ParticleColor.Red, 20, 10);
             form.sliceTrackBar.Value = 1;
