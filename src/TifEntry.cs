@@ -49,9 +49,9 @@ namespace ParticleCO
 	}
 
 
-	internal class TifEntry1 : TifEntry
+	internal class TifByteEntry : TifEntry
 	{
-		public TifEntry1(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
+		public TifByteEntry(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
 		{
 			nBytes = 1;
 		}
@@ -66,9 +66,9 @@ namespace ParticleCO
 	}
 
 
-	internal class TifEntry2 : TifEntry
+	internal class TifAsciiEntry : TifEntry
 	{
-		public TifEntry2(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
+		public TifAsciiEntry(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
 		{
 			nBytes = 1;
 		}
@@ -80,9 +80,9 @@ namespace ParticleCO
 			val  = System.Text.Encoding.ASCII.GetString(file.ReadBytes((int) Cnt)).TrimEnd('\0');
 		}
 	}
-	internal class TifEntry3 : TifEntry
+	internal class TifShortEntry : TifEntry
 	{
-		public TifEntry3(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
+		public TifShortEntry(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
 		{
 			nBytes = 2;
 		}
@@ -104,9 +104,9 @@ namespace ParticleCO
 		}
 	}
 
-	internal class TifEntry4 : TifEntry
+	internal class TifLongEntry : TifEntry
 	{
-		public TifEntry4(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
+		public TifLongEntry(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
 		{
 			nBytes = 4;
 		}
@@ -131,9 +131,9 @@ namespace ParticleCO
 
 
 
-	internal class TifEntry5 : TifEntry
+	internal class TifRationalEntry : TifEntry
 	{
-		public TifEntry5(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
+		public TifRationalEntry(ref System.IO.BinaryReader file, uint entryCnt) : base(ref file, entryCnt)
 		{
 			nBytes = 8;
 		}

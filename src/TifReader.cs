@@ -67,11 +67,11 @@ namespace ParticleCO
 				TifEntry entry;
 				switch (type)
 				{
-					case 1: entry = new TifEntry1(ref file, cnt); break;
-					case 2: entry = new TifEntry2(ref file, cnt); break;
-					case 3: entry = new TifEntry3(ref file, cnt); break;
-					case 4: entry = new TifEntry4(ref file, cnt); break;
-					case 5: entry = new TifEntry5(ref file, cnt); break;
+					case 1: entry = new TifByteEntry(ref file, cnt); break;
+					case 2: entry = new TifAsciiEntry(ref file, cnt); break;
+					case 3: entry = new TifShortEntry(ref file, cnt); break;
+					case 4: entry = new TifLongEntry(ref file, cnt); break;
+					case 5: entry = new TifRationalEntry(ref file, cnt); break;
 					default: continue;
 				}
 				entry.ReadValue();

@@ -49,7 +49,7 @@ namespace ParticleCO.Tests
             stream.Write(System.Text.Encoding.ASCII.GetBytes("ParticleCO\0"), 0, 11);
             stream.Position = 0;
             BinaryReader file = new BinaryReader(stream);
-            TifEntry entry = new TifEntry2(ref file, 11);
+            TifEntry entry = new TifAsciiEntry(ref file, 11);
             entry.ReadValue();
             Assert.Equal("ParticleCO", entry.Val);
         }
