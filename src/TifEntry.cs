@@ -29,7 +29,7 @@ namespace ParticleCO
 			if (nBytes * Cnt > 4) //Wert steht nicht direkt im Entry der IFD?
 			{				
 				offset = file.ReadUInt32();
-				file.BaseStream.Seek((long)offset, System.IO.SeekOrigin.Begin);
+				file.BaseStream.Seek(offset, System.IO.SeekOrigin.Begin);
 			}
 
 			//d.h. ReadValue muss in jeder abgeleiteten KLasse überschrieben werden
@@ -60,8 +60,7 @@ namespace ParticleCO
 		{
 			//korrekte Position im Stream wird in Basisklasse eingenommen.
 			base.ReadValue ();
-			byte tmp = file.ReadByte();
-			val = tmp;
+			val = file.ReadByte();
 		}
 	}
 
@@ -92,7 +91,7 @@ namespace ParticleCO
 			//korrekte Position im Stream wird in Basisklasse eingenommen.
 			base.ReadValue ();
 			
-			if ((long)Cnt * nBytes > file.BaseStream.Length - file.BaseStream.Position)
+			if (Cnt * nBytes > file.BaseStream.Length - file.BaseStream.Position)
 				throw new System.IO.EndOfStreamException();
 
 			ushort[] arr = new ushort[Cnt];
@@ -116,7 +115,7 @@ namespace ParticleCO
 			//korrekte Position im Stream wird in Basisklasse eingenommen.
 			base.ReadValue ();
 			
-			if ((long)Cnt * nBytes > file.BaseStream.Length - file.BaseStream.Position)
+			if (Cnt * nBytes > file.BaseStream.Length - file.BaseStream.Position)
 				throw new System.IO.EndOfStreamException();
 
 			uint[] arr = new uint[Cnt];
@@ -142,11 +141,10 @@ namespace ParticleCO
 		{
 			base.ReadValue ();
 							
-			uint num = file.ReadUInt32();
-			uint di = file.ReadUInt32();
+			uint numerator = file.ReadUInt32();
+			uint denominator = file.ReadUInt32();
 
-			double val = ((double) num) / ((double) di);
-			this.val = val;
+			val = (double) numerator / denominator;
 		}
 	}
 }
