@@ -35,14 +35,13 @@ namespace ParticleCO
 
 		public static bool IsAssociated(string extension)
 		{
-			return !(Registry.ClassesRoot.OpenSubKey(extension, false) == null);
+			return Registry.ClassesRoot.OpenSubKey(extension, false) != null;
 		}
 
 		private static string ToShortPathName(string longName)
 		{
 			StringBuilder s = new StringBuilder(1000);
-			uint iSize      = (uint)s.Capacity;
-			GetShortPathName(longName, s, iSize);
+			GetShortPathName(longName, s, (uint)s.Capacity);
 			return s.ToString();
 		}
 

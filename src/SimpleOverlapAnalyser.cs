@@ -41,7 +41,6 @@ namespace ParticleCO
         {
             List<OverlapParticle> addList = null;
 
-            int particlesCount = Particles.Count;
             do
             {
                 addList = new List<OverlapParticle>();
@@ -65,7 +64,6 @@ namespace ParticleCO
 
                                                 particle.Deleted = true;
                                                 otherParticle.Deleted = true;
-                                                particlesCount--;
                                             }
                                         }
                                     }
